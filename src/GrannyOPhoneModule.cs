@@ -42,7 +42,7 @@ public class GrannyOPhoneModule : EverestModule {
         // When the setting is off, the menu is left untouched.
         if (!Settings.ShowPauseMenuButton) return;
         TextMenu.Button button = new TextMenu.Button("Granny-O-Phone");
-        button.ConfirmSfx = "event:/GrannyOPhone/laugh_oneha";
+        button.ConfirmSfx = "event:/char/granny/laugh_oneha";
         if (Settings.RandomizeButtonPosition) {
             // The index is drawn between 0 and the current item count, so the button can land
             // anywhere among the existing entries.
