@@ -1,9 +1,6 @@
-using System.Numerics;
-
 namespace Celeste.Mod.GrannyOPhone;
 
 using Monocle;
-using Vector2 = Microsoft.Xna.Framework.Vector2;
 
 public class Radio : Component {
 	public Radio() 
